@@ -1,0 +1,55 @@
+using MediatR;
+using System;
+using dalrimex.Infrastructure.DomainEvent;
+using dalrimex.MessageQueue.Synchro.Saga;
+
+namespace dalrimex.ApplicationEvent.CustomFields.Saga
+{
+    /// <summary>
+    /// Groups the get-all request and reply contracts so callers can fetch either full block data
+    /// or only the ids, using the matching command and response pair.
+    /// </summary>
+    public static class BlockGetAll
+    {
+        public record IdsCommand;
+
+        public record IdsResponse : EntityResponseGetAllBase<Guid>;
+
+        public record Command;
+
+        public record Response : EntityResponseGetAllBase<Data>;
+
+        /// <summary>
+        /// Label defaults to empty so a block never carries a null label.
+        /// </summary>
+        public record Data
+        {
+            public Guid Id { get; set; }
+
+            public string Label { get; set; } = string.Empty;
+
+            public ushort Order { get; set; }
+
+            public bool IsBackOfficeOnly { get; set; }
+
+            public Guid FormId { get; set; }
+        }
+    }
+}
+
+
+namespace dalrimex.ApplicationEvent.CustomFields.Replication
+{
+    public static class BlockEvent
+    {
+        /// <summary>
+        /// Created and Updated carry every Data field, so a receiver can rebuild a block's state
+        /// from the event alone; Deleted needs only the id.
+        /// </summary>
+        public record Created(Guid Id, string Label, ushort Order, bool IsBackOfficeOnly, Guid FormId) : DomainEvent;
+
+        public record Updated(Guid Id, string Label, ushort Order, bool IsBackOfficeOnly, Guid FormId) : DomainEvent;
+
+        public record Deleted(Guid Id) : DomainEvent;
+    }
+}
