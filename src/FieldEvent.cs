@@ -6,7 +6,7 @@
 using System;
 
 using dalrimex.ApplicationEvent.CustomFields.Enums;
-using dalrimex.ApplicationEvent.CustomFields.Synchro;
+using dalrimex.ApplicationEvent.CustomFields.Dtos;
 using dalrimex.Infrastructure.DomainEvent;
 using MediatR;
 

@@ -1,7 +1,7 @@
 using MediatR;
 using System;
 using dalrimex.Infrastructure.DomainEvent;
-using dalrimex.MessageQueue.Synchro.Saga;
+using dalrimex.Bus.Saga;
 
 namespace dalrimex.ApplicationEvent.CustomFields.Saga
 {

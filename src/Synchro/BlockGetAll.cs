@@ -2,7 +2,7 @@
  * Request/response contract for fetching all form blocks: a parameterless Command asks, and
  * Response carries Data entries.
  */
-using dalrimex.MessageQueue.Synchro.Contracts;
+using dalrimex.Bus.Saga;
 
 namespace dalrimex.ApplicationEvent.CustomFields.Synchro;
 

@@ -4,8 +4,9 @@
  * properties start empty rather than null, while the nullable properties stay null until they are
  * set.
  */
+using dalrimex.ApplicationEvent.CustomFields.Dtos;
 using dalrimex.ApplicationEvent.CustomFields.Enums;
-using dalrimex.MessageQueue.Synchro.Contracts;
+using dalrimex.Bus.Saga;
 namespace dalrimex.ApplicationEvent.CustomFields.Synchro;
 
 public static class FieldGetAll

@@ -2,7 +2,7 @@
  * Pairs a memberless request with a list of nullable Data items, whose Order and OperationId are
  * init-only while Id and Label stay settable.
  */
-using dalrimex.MessageQueue.Synchro.Contracts;
+using dalrimex.Bus.Saga;
 
 namespace dalrimex.ApplicationEvent.CustomFields.Synchro;
 public static class FormGetAll
