@@ -6,7 +6,8 @@ using Xunit;
 namespace dalrimex.ApplicationEvent.CustomFields.Tests;
 
 /// <summary>
-/// Runs against the PostgreSQL server that .ci/run starts, named by CUSTOM_FIELDS_DB.
+/// Runs against the PostgreSQL server that .ci/run starts, named by CUSTOM_FIELDS_DB, through the example's
+/// FieldsContext.
 /// </summary>
 public class EnumMappingTests
 {
@@ -52,23 +53,4 @@ public class EnumMappingTests
         while (await reader.ReadAsync()) values.Add(reader.GetString(0));
         return values;
     }
-}
-
-public record FieldRow
-{
-    public int Id { get; set; }
-    public FieldKind Kind { get; set; }
-    public DateKind? DateKind { get; set; }
-    public Orientation Orientation { get; set; }
-    public Scope Scope { get; set; }
-    public DisplayScope DisplayScope { get; set; }
-}
-
-public class FieldsContext(NpgsqlDataSource dataSource) : DbContext
-{
-    public DbSet<FieldRow> Fields => Set<FieldRow>();
-
-    protected override void OnConfiguring(DbContextOptionsBuilder options) => options.UseNpgsql(dataSource);
-
-    protected override void OnModelCreating(ModelBuilder modelBuilder) => modelBuilder.UseCustomFieldsEnums("custom_fields");
 }
