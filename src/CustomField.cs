@@ -19,12 +19,12 @@ namespace dalrimex.ApplicationEvent.CustomFields
         };
 
         /// <summary>
-        /// Returns only direct parents, so Chair yields Faculty, not Participant. Contact has no
-        /// entry, so the indexer throws KeyNotFoundException.
+        /// Returns only direct parents, so Chair yields Faculty, not Participant. A scope with no
+        /// entry, such as Contact, has no parents.
         /// </summary>
         public static IEnumerable<Scope> Inherits(this Scope scope)
         {
-            return Inheritance[scope];
+            return Inheritance.GetValueOrDefault(scope, new List<Scope>());
         }
     }
 }

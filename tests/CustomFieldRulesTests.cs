@@ -14,8 +14,9 @@ public class CustomFieldRulesTests
     }
 
     [Fact]
-    public void Contact_has_no_parents_entry()
+    public void Scopes_without_an_entry_have_no_parents()
     {
-        Assert.Throws<KeyNotFoundException>(() => Scope.Contact.Inherits());
+        Assert.Empty(Scope.Contact.Inherits());
+        Assert.Empty(Scope.Session.Inherits());
     }
 }
