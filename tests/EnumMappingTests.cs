@@ -17,7 +17,7 @@ public class EnumMappingTests
         var connectionString = Environment.GetEnvironmentVariable("CUSTOM_FIELDS_DB")
             ?? throw new InvalidOperationException("CUSTOM_FIELDS_DB is not set: run the tests with `bash .ci/run`, which starts PostgreSQL.");
         var dataSourceBuilder = new NpgsqlDataSourceBuilder(connectionString);
-        dataSourceBuilder.RegisterCustomFieldEnums("custom_fields");
+        dataSourceBuilder.RegisterCustomFieldEnums(FieldsContext.Schema);
         await using var dataSource = dataSourceBuilder.Build();
         var saved = new[]
         {
