@@ -1,6 +1,5 @@
 using MediatR;
 using System;
-using dalrimex.Infrastructure.DomainEvent;
 using dalrimex.Bus.Saga;
 
 namespace dalrimex.ApplicationEvent.CustomFields.Saga
@@ -34,22 +33,5 @@ namespace dalrimex.ApplicationEvent.CustomFields.Saga
 
             public Guid FormId { get; set; }
         }
-    }
-}
-
-
-namespace dalrimex.ApplicationEvent.CustomFields.Replication
-{
-    public static class BlockEvent
-    {
-        /// <summary>
-        /// Created and Updated carry every Data field, so a receiver can rebuild a block's state
-        /// from the event alone; Deleted needs only the id.
-        /// </summary>
-        public record Created(Guid Id, string Label, ushort Order, bool IsBackOfficeOnly, Guid FormId) : DomainEvent;
-
-        public record Updated(Guid Id, string Label, ushort Order, bool IsBackOfficeOnly, Guid FormId) : DomainEvent;
-
-        public record Deleted(Guid Id) : DomainEvent;
     }
 }
