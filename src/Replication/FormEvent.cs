@@ -6,8 +6,8 @@ using Enums;
 using MediatR;
 
 /// <summary>
-/// Notifications published through MediatR when a custom form field changes; handlers elsewhere use
-/// them to keep their copies of the field in step.
+/// Notifications published through MediatR when a custom form changes; handlers elsewhere use
+/// them to keep their copies of the form in step.
 /// </summary>
 public static class FormEvent
 {
@@ -61,7 +61,7 @@ public static class FormEvent
     public record Updated : DomainEventBase, INotification
     {
         /// <summary>
-        /// Carries the full field state rather than a diff, so a handler can overwrite its copy
+        /// Carries the full form state rather than a diff, so a handler can overwrite its copy
         /// without reading the previous one.
         /// </summary>
         public Updated(Guid Id, Scope Scope, string Label, string Key, ushort Order, DisplayScope DisplayScope,
